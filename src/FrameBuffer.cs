@@ -1,0 +1,329 @@
+using System;
+using System.Collections.Generic;
+
+/// <summary>
+/// As a readonly struct passed by in, the compiler makes no defensive copies when members are read.
+/// Copying a FrameBuffer copies the three lookup handles along with the slot groups.
+/// </summary>
+public readonly struct FrameBuffer : IDisposable
+{
+    /// <summary>
+    /// These slot groups are mutable structs, but the fields are readonly. Code outside the
+    /// constructor therefore cannot assign Slots.FirstRef through a FrameBuffer; change a copy of
+    /// the group instead.
+    /// </summary>
+    public readonly FrameBuffer.FrameSlots Slots;
+    public readonly FrameBuffer.PairSlots Pairs;
+    public readonly FrameBuffer.TripleSlots Triples;
+
+    /// <summary>
+    /// Each lookup matches one slot group by key type: PageKey for Slots, ChunkKey for Pairs and
+    /// StreamKey for Triples. Keep the key types of each pair in step.
+    /// </summary>
+    private readonly ResourceHandle<PageKey, PageNode<QueryContext>> PrimaryLookup;
+    private readonly ResourceHandle<ChunkKey, ChunkNode<QueryContext>> SecondaryLookup;
+    private readonly ResourceHandle<StreamKey, StreamNode> TertiaryLookup;
+
+    /// <summary>
+    /// The constructor is private, so outside code gets a FrameBuffer only from FromDescriptor or
+    /// as default(FrameBuffer). In a default value, all three slot groups and all three lookups
+    /// hold their default values.
+    /// </summary>
+    private FrameBuffer(in FrameBuffer.FrameSlots slots, in FrameBuffer.PairSlots pairs, in FrameBuffer.TripleSlots triples, ResourceHandle<PageKey, PageNode<QueryContext>> primaryLookup, ResourceHandle<ChunkKey, ChunkNode<QueryContext>> secondaryLookup, ResourceHandle<StreamKey, StreamNode> tertiaryLookup)
+    {
+        Slots = slots;
+        Pairs = pairs;
+        Triples = triples;
+        PrimaryLookup = primaryLookup;
+        SecondaryLookup = secondaryLookup;
+        TertiaryLookup = tertiaryLookup;
+    }
+
+    public static FrameBuffer FromDescriptor(FrameBuffer.IDescriptorSource source) => default;
+
+    public static void ReleaseBuffer(in FrameBuffer buffer)
+    {
+    }
+
+    public void Dispose()
+    {
+    }
+
+    /// <summary>
+    /// The buffer, paging and options are passed by read-only reference, so the callee cannot
+    /// reassign them and large structs are not copied per call.
+    /// </summary>
+    public static IdentityMap<QueryContext> OpenReader(in FrameBuffer buffer, in Paging paging, in WriteOptions options) => default;
+
+    /// <summary>
+    /// The spec, map and codec come in by read-only reference. The context is passed by value, so
+    /// the callee works on its own copy if ItemWrapper is a struct.
+    /// </summary>
+    public static QueryContext ResolveEntry(in FrameBuffer buffer, in QuerySpec spec, in IdentityMap<QueryContext> map, in MemberCodec codec, ItemWrapper<Context> context) => null;
+
+    /// <summary>
+    /// This group holds seven page references in fixed order. As a mutable struct, assigning it
+    /// copies all seven, and later edits to the copy do not reach the original.
+    /// </summary>
+    public struct FrameSlots
+    {
+        public ItemWrapper<PageKey> FirstRef;
+        public ItemWrapper<PageKey> SecondRef;
+        public ItemWrapper<PageKey> ThirdRef;
+        public ItemWrapper<PageKey> FourthRef;
+        public ItemWrapper<PageKey> FifthRef;
+        public ItemWrapper<PageKey> SixthRef;
+        public ItemWrapper<PageKey> SeventhRef;
+
+        public static FrameBuffer.FrameSlots FromSource(Source<QueryContext> source) => default;
+    }
+
+    public static class ReferenceCatalog
+    {
+        public static readonly Account DefaultTag;
+        public static readonly Account FallbackTag;
+        /// <summary>
+        /// A HashSet keeps each key once, so adding a duplicate key leaves the set unchanged.
+        /// </summary>
+        private static readonly HashSet<EntityValue> knownKeys;
+        public static List<EntityValue> AllKeys;
+
+        public static Account BuildTag(in ItemInput input) => null;
+
+        public static ParseResult ParseSource(string source, string scope = null) => default;
+
+        /// <summary>
+        /// Calling ParseSource() with no arguments selects this overload, because the string
+        /// overload requires its first argument. A bare null literal fits both string and Guid?, so
+        /// ParseSource(null) fails to compile as ambiguous; cast the null to pick an overload.
+        /// </summary>
+        public static ParseResult ParseSource(in Guid? source = null, string scope = null) => default;
+
+        /// <summary>
+        /// With params, a call with no inputs passes an empty array, while an explicit null passes
+        /// a null array. Both cases reach the method.
+        /// </summary>
+        public static Account CombineTags(params ItemInput[] inputs) => null;
+
+        /// <summary>
+        /// The same params rules as CombineTags apply here: no arguments give an empty array.
+        /// </summary>
+        public static Account MergeTags(params ItemInput[] inputs) => null;
+
+        public static Account WrapTag(in ItemInput input) => null;
+
+        public static SettingsBlock Settings => default;
+
+        public static EntityValue PrimaryKey => null;
+        public static EntityValue SecondaryKey => null;
+        public static EntityValue TertiaryKey => null;
+        public static EntityValue QuaternaryKey => null;
+        public static EntityValue QuinaryKey => null;
+        public static EntityValue SenaryKey => null;
+        public static EntityValue SeptenaryKey => null;
+        public static EntityValue OctonaryKey => null;
+
+        public static CatalogItem CatalogItem01 { get; }
+        public static CatalogItem CatalogItem02 { get; }
+        public static CatalogItem CatalogItem03 { get; }
+        public static CatalogItem CatalogItem04 { get; }
+        public static CatalogItem CatalogItem05 { get; }
+        public static CatalogItem CatalogItem06 { get; }
+        public static CatalogItem CatalogItem07 { get; }
+        public static CatalogItem CatalogItem08 { get; }
+        public static CatalogItem CatalogItem09 { get; }
+        public static CatalogItem CatalogItem10 { get; }
+        public static CatalogItem CatalogItem11 { get; }
+        public static CatalogItem CatalogItem12 { get; }
+        public static CatalogItem CatalogItem13 { get; }
+        public static CatalogItem CatalogItem14 { get; }
+        public static CatalogItem CatalogItem15 { get; }
+        public static CatalogItem CatalogItem16 { get; }
+        public static CatalogItem CatalogItem17 { get; }
+        public static CatalogItem CatalogItem18 { get; }
+        public static CatalogItem CatalogItem19 { get; }
+        public static CatalogItem CatalogItem20 { get; }
+        public static CatalogItem CatalogItem21 { get; }
+        public static CatalogItem CatalogItem22 { get; }
+        public static CatalogItem CatalogItem23 { get; }
+        public static CatalogItem CatalogItem24 { get; }
+        public static CatalogItem CatalogItem25 { get; }
+        public static CatalogItem CatalogItem26 { get; }
+        public static CatalogItem CatalogItem27 { get; }
+        public static CatalogItem CatalogItem28 { get; }
+        public static CatalogItem CatalogItem29 { get; }
+        public static CatalogItem CatalogItem30 { get; }
+        public static CatalogItem CatalogItem31 { get; }
+        public static CatalogItem CatalogItem32 { get; }
+        public static CatalogItem CatalogItem33 { get; }
+        public static CatalogItem CatalogItem34 { get; }
+        public static CatalogItem CatalogItem35 { get; }
+        public static CatalogItem CatalogItem36 { get; }
+        public static CatalogItem CatalogItem37 { get; }
+        public static CatalogItem CatalogItem38 { get; }
+        public static CatalogItem CatalogItem39 { get; }
+        public static CatalogItem CatalogItem40 { get; }
+        public static CatalogItem CatalogItem41 { get; }
+        public static CatalogItem CatalogItem42 { get; }
+        public static CatalogItem CatalogItem43 { get; }
+        public static CatalogItem CatalogItem44 { get; }
+        public static CatalogItem CatalogItem45 { get; }
+        public static CatalogItem CatalogItem46 { get; }
+        public static CatalogItem CatalogItem47 { get; }
+        public static CatalogItem CatalogItem48 { get; }
+        public static CatalogItem CatalogItem49 { get; }
+        public static CatalogItem CatalogItem50 { get; }
+        public static CatalogItem CatalogItem51 { get; }
+        public static CatalogItem CatalogItem52 { get; }
+        public static CatalogItem CatalogItem53 { get; }
+        public static CatalogItem CatalogItem54 { get; }
+        public static CatalogItem CatalogItem55 { get; }
+        public static CatalogItem CatalogItem56 { get; }
+        public static CatalogItem CatalogItem57 { get; }
+        public static CatalogItem CatalogItem58 { get; }
+        public static CatalogItem CatalogItem59 { get; }
+        public static CatalogItem CatalogItem60 { get; }
+        public static CatalogItem CatalogItem61 { get; }
+        public static CatalogItem CatalogItem62 { get; }
+        public static CatalogItem CatalogItem63 { get; }
+
+        /// <summary>
+        /// GenerateKeys is private and takes the same three flags as StreamKeys. The flags choose
+        /// which of the first three key groups are included.
+        /// </summary>
+        private static IEnumerable<EntityValue> GenerateKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => null;
+
+        public static IEnumerable<EntityValue> StreamKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => null;
+
+        public static EntryLocator ToItemHandle(EntityValue key) => default;
+
+        public static EntryLocator FindItemHandle(EntityValue key) => default;
+
+        public static bool IsKnownKey(EntityValue key) => false;
+    }
+
+    /// <summary>
+    /// The stream references are kept in order Head, Middle, Tail, matching TertiaryLookup's
+    /// StreamKey type.
+    /// </summary>
+    public struct TripleSlots
+    {
+        public ItemWrapper<StreamKey> Head;
+        public ItemWrapper<StreamKey> Middle;
+        public ItemWrapper<StreamKey> Tail;
+
+        public static FrameBuffer.TripleSlots FromRange(IResultMapper mapper, IValueSource source) => default;
+    }
+
+    /// <summary>
+    /// Only the constructor sets the loader. A default(TokenHandle) holds a null loader.
+    /// </summary>
+    public readonly struct TokenHandle
+    {
+        private readonly IBatchLoader cursor;
+
+        public TokenHandle(IBatchLoader loader)
+        {
+            cursor = loader;
+        }
+    }
+
+    public static class HandleTable
+    {
+        /// <summary>
+        /// Lookups here depend on the equality that ItemWrapper&lt;HandleKey&gt; defines, because
+        /// each slot is used as a dictionary key.
+        /// </summary>
+        private static Dictionary<ItemWrapper<HandleKey>, PlanNode> handleMap;
+
+        /// <summary>
+        /// Each slot field is static readonly. It is set once during type initialization, and code
+        /// outside the static constructor cannot reassign it.
+        /// </summary>
+        public static readonly ItemWrapper<HandleKey> HandleSlot01;
+        public static readonly ItemWrapper<HandleKey> HandleSlot02;
+        public static readonly ItemWrapper<HandleKey> HandleSlot03;
+        public static readonly ItemWrapper<HandleKey> HandleSlot04;
+        public static readonly ItemWrapper<HandleKey> HandleSlot05;
+        public static readonly ItemWrapper<HandleKey> HandleSlot06;
+        public static readonly ItemWrapper<HandleKey> HandleSlot07;
+        public static readonly ItemWrapper<HandleKey> HandleSlot08;
+        public static readonly ItemWrapper<HandleKey> HandleSlot09;
+        public static readonly ItemWrapper<HandleKey> HandleSlot10;
+        public static readonly ItemWrapper<HandleKey> HandleSlot11;
+        public static readonly ItemWrapper<HandleKey> HandleSlot12;
+        public static readonly ItemWrapper<HandleKey> HandleSlot13;
+        public static readonly ItemWrapper<HandleKey> HandleSlot14;
+        public static readonly ItemWrapper<HandleKey> HandleSlot15;
+        public static readonly ItemWrapper<HandleKey> HandleSlot16;
+        public static readonly ItemWrapper<HandleKey> HandleSlot17;
+        public static readonly ItemWrapper<HandleKey> HandleSlot18;
+        public static readonly ItemWrapper<HandleKey> HandleSlot19;
+        public static readonly ItemWrapper<HandleKey> HandleSlot20;
+        public static readonly ItemWrapper<HandleKey> HandleSlot21;
+        public static readonly ItemWrapper<HandleKey> HandleSlot22;
+        public static readonly ItemWrapper<HandleKey> HandleSlot23;
+        public static readonly ItemWrapper<HandleKey> HandleSlot24;
+        public static readonly ItemWrapper<HandleKey> HandleSlot25;
+        public static readonly ItemWrapper<HandleKey> HandleSlot26;
+        public static readonly ItemWrapper<HandleKey> HandleSlot27;
+        public static readonly ItemWrapper<HandleKey> HandleSlot28;
+        public static readonly ItemWrapper<HandleKey> HandleSlot29;
+        public static readonly ItemWrapper<HandleKey> HandleSlot30;
+        public static readonly ItemWrapper<HandleKey> HandleSlot31;
+        public static readonly ItemWrapper<HandleKey> HandleSlot32;
+        public static readonly ItemWrapper<HandleKey> HandleSlot33;
+        public static readonly ItemWrapper<HandleKey> HandleSlot34;
+        public static readonly ItemWrapper<HandleKey> HandleSlot35;
+        public static readonly ItemWrapper<HandleKey> HandleSlot36;
+        public static readonly ItemWrapper<HandleKey> HandleSlot37;
+        public static readonly ItemWrapper<HandleKey> HandleSlot38;
+        public static readonly ItemWrapper<HandleKey> HandleSlot39;
+        public static readonly ItemWrapper<HandleKey> HandleSlot40;
+        public static readonly ItemWrapper<HandleKey> HandleSlot41;
+        public static readonly ItemWrapper<HandleKey> HandleSlot42;
+        public static readonly ItemWrapper<HandleKey> HandleSlot43;
+        public static readonly ItemWrapper<HandleKey> HandleSlot44;
+        public static readonly ItemWrapper<HandleKey> HandleSlot45;
+        public static readonly ItemWrapper<HandleKey> HandleSlot46;
+
+        public static PlanNode GetHandleInfo(ItemWrapper<HandleKey> key) => null;
+
+        /// <summary>
+        /// On a false return, info is null; only read info after a true result.
+        /// </summary>
+        public static bool TryGetHandleInfo(ItemWrapper<HandleKey> key, out PlanNode info)
+        {
+            info = null;
+            return false;
+        }
+
+        public static EntityValue GetKeyFor(ItemWrapper<HandleKey> key) => null;
+
+        /// <summary>
+        /// Registration is private, so only HandleTable code can add slots to the handle map.
+        /// </summary>
+        private static ItemWrapper<HandleKey> RegisterHandle(PlanNode info, ItemWrapper<HandleKey> key) => default;
+    }
+
+    /// <summary>
+    /// Two chunk references, matched to SecondaryLookup's ChunkKey type. Copies are independent, as
+    /// with the other slot groups.
+    /// </summary>
+    public struct PairSlots
+    {
+        public ItemWrapper<ChunkKey> Left;
+        public ItemWrapper<ChunkKey> Right;
+
+        public static FrameBuffer.PairSlots FromScope(SourceScope<QueryContext> scope) => default;
+    }
+
+    /// <summary>
+    /// FromDescriptor takes any implementation of this interface; only the Descriptor value is
+    /// exposed to it.
+    /// </summary>
+    public interface IDescriptorSource
+    {
+        IValueSource Descriptor { get; }
+    }
+}
