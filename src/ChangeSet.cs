@@ -1,0 +1,9 @@
+#nullable enable
+
+/// <summary>
+/// Counts the changes applied during loads.
+/// </summary>
+public struct ChangeSet
+{
+	public int Applied;
+}

@@ -1,0 +1,8 @@
+#nullable enable
+
+/// <summary>
+/// Base of query contexts.
+/// </summary>
+public abstract class ContextBase
+{
+}

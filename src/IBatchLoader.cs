@@ -1,0 +1,8 @@
+#nullable enable
+
+/// <summary>
+/// Marks a batch loader.
+/// </summary>
+public interface IBatchLoader
+{
+}

@@ -1,0 +1,8 @@
+#nullable enable
+
+/// <summary>
+/// Marks a data context.
+/// </summary>
+public interface IDataContext
+{
+}

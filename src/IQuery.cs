@@ -1,0 +1,8 @@
+#nullable enable
+
+/// <summary>
+/// Marks a query over T.
+/// </summary>
+public interface IQuery<T>
+{
+}

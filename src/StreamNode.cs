@@ -1,0 +1,8 @@
+#nullable enable
+
+/// <summary>
+/// A node held in a frame buffer's stream lookup.
+/// </summary>
+public sealed class StreamNode
+{
+}
