@@ -22,7 +22,7 @@ public readonly struct CacheKey : IEquatable<CacheKey>, IKeyComparable<CacheKey>
 
 	public static CacheKey Of(string name, EntityValue entity)
 	{
-		return default;
+		return new CacheKey(name, entity);
 	}
 
 	/// <summary>
@@ -32,25 +32,25 @@ public readonly struct CacheKey : IEquatable<CacheKey>, IKeyComparable<CacheKey>
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static bool op_Equality(in CacheKey left, in CacheKey right)
 	{
-		return default;
+		return left.KeyEquals(right);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public bool Equals(CacheKey other)
 	{
-		return default;
+		return KeyEquals(other);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public bool Equals2(in CacheKey other)
 	{
-		return default;
+		return KeyEquals(other);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public override bool Equals(object? obj)
 	{
-		return default;
+		return obj is CacheKey other && KeyEquals(other);
 	}
 
 	/// <summary>
@@ -58,17 +58,17 @@ public readonly struct CacheKey : IEquatable<CacheKey>, IKeyComparable<CacheKey>
 	/// </summary>
 	public override int GetHashCode()
 	{
-		return default;
+		return HashCode.Combine(Name, Owner);
 	}
 
 	public override string ToString()
 	{
-		return null!;
+		return Name + "@" + Owner;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	private bool KeyEquals(in CacheKey other)
 	{
-		return default;
+		return string.Equals(Name, other.Name, StringComparison.Ordinal) && Equals(Owner, other.Owner);
 	}
 }

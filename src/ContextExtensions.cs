@@ -12,12 +12,17 @@ internal static class ContextExtensions
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal static QueryContext? GetContext(this IOptionalSource source)
 	{
-		return null;
+		return source.Handle.Context;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal static Binding<QueryContext, EntryKey> GetResult(this IOptionalSource source)
 	{
-		return default;
+		QueryContext? context = source.GetContext();
+		if (context == null)
+		{
+			return new EntryKey();
+		}
+		return context;
 	}
 }

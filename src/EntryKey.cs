@@ -9,6 +9,6 @@ public sealed class EntryKey : KeyBase
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override string GetDisplayName()
 	{
-		return null!;
+		return GetType().Name;
 	}
 }

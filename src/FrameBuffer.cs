@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 /// <summary>
 /// As a readonly struct passed by in, the compiler makes no defensive copies when members are read.
@@ -88,40 +89,115 @@ public readonly struct FrameBuffer : IDisposable
         private static readonly HashSet<EntityValue> knownKeys;
         public static List<EntityValue> AllKeys;
 
-        public static Account BuildTag(in ItemInput input) => null;
+        static ReferenceCatalog()
+        {
+            AllKeys = new List<EntityValue>();
+            for (int i = 0; i < 8; i++)
+            {
+                AllKeys.Add(new EntityValue(Guid.NewGuid()));
+            }
+            knownKeys = new HashSet<EntityValue>(AllKeys);
+            DefaultTag = new Account();
+            FallbackTag = new Account();
+            CatalogItem01 = new CatalogItem(1);
+            CatalogItem02 = new CatalogItem(2);
+            CatalogItem03 = new CatalogItem(3);
+            CatalogItem04 = new CatalogItem(4);
+            CatalogItem05 = new CatalogItem(5);
+            CatalogItem06 = new CatalogItem(6);
+            CatalogItem07 = new CatalogItem(7);
+            CatalogItem08 = new CatalogItem(8);
+            CatalogItem09 = new CatalogItem(9);
+            CatalogItem10 = new CatalogItem(10);
+            CatalogItem11 = new CatalogItem(11);
+            CatalogItem12 = new CatalogItem(12);
+            CatalogItem13 = new CatalogItem(13);
+            CatalogItem14 = new CatalogItem(14);
+            CatalogItem15 = new CatalogItem(15);
+            CatalogItem16 = new CatalogItem(16);
+            CatalogItem17 = new CatalogItem(17);
+            CatalogItem18 = new CatalogItem(18);
+            CatalogItem19 = new CatalogItem(19);
+            CatalogItem20 = new CatalogItem(20);
+            CatalogItem21 = new CatalogItem(21);
+            CatalogItem22 = new CatalogItem(22);
+            CatalogItem23 = new CatalogItem(23);
+            CatalogItem24 = new CatalogItem(24);
+            CatalogItem25 = new CatalogItem(25);
+            CatalogItem26 = new CatalogItem(26);
+            CatalogItem27 = new CatalogItem(27);
+            CatalogItem28 = new CatalogItem(28);
+            CatalogItem29 = new CatalogItem(29);
+            CatalogItem30 = new CatalogItem(30);
+            CatalogItem31 = new CatalogItem(31);
+            CatalogItem32 = new CatalogItem(32);
+            CatalogItem33 = new CatalogItem(33);
+            CatalogItem34 = new CatalogItem(34);
+            CatalogItem35 = new CatalogItem(35);
+            CatalogItem36 = new CatalogItem(36);
+            CatalogItem37 = new CatalogItem(37);
+            CatalogItem38 = new CatalogItem(38);
+            CatalogItem39 = new CatalogItem(39);
+            CatalogItem40 = new CatalogItem(40);
+            CatalogItem41 = new CatalogItem(41);
+            CatalogItem42 = new CatalogItem(42);
+            CatalogItem43 = new CatalogItem(43);
+            CatalogItem44 = new CatalogItem(44);
+            CatalogItem45 = new CatalogItem(45);
+            CatalogItem46 = new CatalogItem(46);
+            CatalogItem47 = new CatalogItem(47);
+            CatalogItem48 = new CatalogItem(48);
+            CatalogItem49 = new CatalogItem(49);
+            CatalogItem50 = new CatalogItem(50);
+            CatalogItem51 = new CatalogItem(51);
+            CatalogItem52 = new CatalogItem(52);
+            CatalogItem53 = new CatalogItem(53);
+            CatalogItem54 = new CatalogItem(54);
+            CatalogItem55 = new CatalogItem(55);
+            CatalogItem56 = new CatalogItem(56);
+            CatalogItem57 = new CatalogItem(57);
+            CatalogItem58 = new CatalogItem(58);
+            CatalogItem59 = new CatalogItem(59);
+            CatalogItem60 = new CatalogItem(60);
+            CatalogItem61 = new CatalogItem(61);
+            CatalogItem62 = new CatalogItem(62);
+            CatalogItem63 = new CatalogItem(63);
+        }
 
-        public static ParseResult ParseSource(string source, string scope = null) => default;
+        public static Account BuildTag(in ItemInput input) => new Account(input.Name);
+
+        public static ParseResult ParseSource(string source, string scope = null) => ParseSource(Guid.TryParse(source, out Guid id) ? id : (Guid?)null, scope);
 
         /// <summary>
         /// Calling ParseSource() with no arguments selects this overload, because the string
         /// overload requires its first argument. A bare null literal fits both string and Guid?, so
         /// ParseSource(null) fails to compile as ambiguous; cast the null to pick an overload.
         /// </summary>
-        public static ParseResult ParseSource(in Guid? source = null, string scope = null) => default;
+        public static ParseResult ParseSource(in Guid? source = null, string scope = null) => new ParseResult(source.HasValue && knownKeys.TryGetValue(new EntityValue(source.Value), out EntityValue key) ? key : null, scope);
 
         /// <summary>
         /// With params, a call with no inputs passes an empty array, while an explicit null passes
         /// a null array. Both cases reach the method.
         /// </summary>
-        public static Account CombineTags(params ItemInput[] inputs) => null;
+        public static Account CombineTags(params ItemInput[] inputs) => inputs == null ? FallbackTag : inputs.Length == 0 ? DefaultTag : new Account(inputs.Select(input => input.Name).ToArray());
 
         /// <summary>
         /// The same params rules as CombineTags apply here: no arguments give an empty array.
         /// </summary>
-        public static Account MergeTags(params ItemInput[] inputs) => null;
+        public static Account MergeTags(params ItemInput[] inputs) => inputs == null || inputs.Length == 0 ? CombineTags(inputs) : new Account(inputs.Select(input => input.Name).Distinct().ToArray());
 
-        public static Account WrapTag(in ItemInput input) => null;
+        public static Account WrapTag(in ItemInput input) => string.IsNullOrEmpty(input.Name) ? FallbackTag : BuildTag(input);
 
-        public static SettingsBlock Settings => default;
+        public static SettingsBlock Settings => new SettingsBlock(DefaultTag, FallbackTag);
 
-        public static EntityValue PrimaryKey => null;
-        public static EntityValue SecondaryKey => null;
-        public static EntityValue TertiaryKey => null;
-        public static EntityValue QuaternaryKey => null;
-        public static EntityValue QuinaryKey => null;
-        public static EntityValue SenaryKey => null;
-        public static EntityValue SeptenaryKey => null;
-        public static EntityValue OctonaryKey => null;
+        public static EntityValue PrimaryKey => AllKeys[0];
+        public static EntityValue SecondaryKey => AllKeys[1];
+        public static EntityValue TertiaryKey => AllKeys[2];
+        public static EntityValue QuaternaryKey => AllKeys[3];
+        public static EntityValue QuinaryKey => AllKeys[4];
+        public static EntityValue SenaryKey => AllKeys[5];
+        public static EntityValue SeptenaryKey => AllKeys[6];
+        public static EntityValue OctonaryKey => AllKeys[7];
 
         public static CatalogItem CatalogItem01 { get; }
         public static CatalogItem CatalogItem02 { get; }
@@ -191,15 +267,15 @@ public readonly struct FrameBuffer : IDisposable
         /// GenerateKeys is private and takes the same three flags as StreamKeys. The flags choose
         /// which of the first three key groups are included.
         /// </summary>
-        private static IEnumerable<EntityValue> GenerateKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => null;
+        private static IEnumerable<EntityValue> GenerateKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => AllKeys.Where((key, index) => index > 2 || (index == 0 ? includePrimary : index == 1 ? includeSecondary : includeTertiary));
 
-        public static IEnumerable<EntityValue> StreamKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => null;
+        public static IEnumerable<EntityValue> StreamKeys(bool includePrimary, bool includeSecondary, bool includeTertiary) => GenerateKeys(includePrimary, includeSecondary, includeTertiary);
 
-        public static EntryLocator ToItemHandle(EntityValue key) => default;
+        public static EntryLocator ToItemHandle(EntityValue key) => new EntryLocator(key, AllKeys.IndexOf(key));
 
-        public static EntryLocator FindItemHandle(EntityValue key) => default;
+        public static EntryLocator FindItemHandle(EntityValue key) => IsKnownKey(key) ? ToItemHandle(key) : default;
 
-        public static bool IsKnownKey(EntityValue key) => false;
+        public static bool IsKnownKey(EntityValue key) => knownKeys.Contains(key);
     }
 
     /// <summary>
@@ -287,23 +363,77 @@ public readonly struct FrameBuffer : IDisposable
         public static readonly ItemWrapper<HandleKey> HandleSlot45;
         public static readonly ItemWrapper<HandleKey> HandleSlot46;
 
-        public static PlanNode GetHandleInfo(ItemWrapper<HandleKey> key) => null;
+        static HandleTable()
+        {
+            handleMap = new Dictionary<ItemWrapper<HandleKey>, PlanNode>();
+            HandleSlot01 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot02 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot03 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot04 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot05 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot06 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot07 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot08 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot09 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot10 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot11 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot12 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot13 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot14 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot15 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot16 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot17 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot18 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot19 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot20 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot21 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot22 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot23 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot24 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot25 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot26 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot27 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot28 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot29 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot30 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot31 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot32 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot33 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot34 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot35 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot36 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot37 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot38 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot39 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot40 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot41 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot42 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot43 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot44 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot45 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+            HandleSlot46 = RegisterHandle(new PlanNode(), new ItemWrapper<HandleKey>(new HandleKey()));
+        }
+
+        public static PlanNode GetHandleInfo(ItemWrapper<HandleKey> key) => handleMap[key];
 
         /// <summary>
         /// On a false return, info is null; only read info after a true result.
         /// </summary>
         public static bool TryGetHandleInfo(ItemWrapper<HandleKey> key, out PlanNode info)
         {
-            info = null;
-            return false;
+            return handleMap.TryGetValue(key, out info);
         }
 
-        public static EntityValue GetKeyFor(ItemWrapper<HandleKey> key) => null;
+        public static EntityValue GetKeyFor(ItemWrapper<HandleKey> key) => GetHandleInfo(key).Key;
 
         /// <summary>
         /// Registration is private, so only HandleTable code can add slots to the handle map.
         /// </summary>
-        private static ItemWrapper<HandleKey> RegisterHandle(PlanNode info, ItemWrapper<HandleKey> key) => default;
+        private static ItemWrapper<HandleKey> RegisterHandle(PlanNode info, ItemWrapper<HandleKey> key)
+        {
+            handleMap.Add(key, info);
+            return key;
+        }
     }
 
     /// <summary>

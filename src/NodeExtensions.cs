@@ -9,6 +9,6 @@ public static class NodeExtensions
 	/// </summary>
 	public static TreeNode<Context2, PlanContext, TRoot, TreeTypes.TreeNodeInfo<Context2, PlanContext, TRoot>> Resolve<TRoot>(this in TreeNode<Context2, PlanContext, TRoot, TreeTypes.TreeNodeInfo<Context2, PlanContext, TRoot>> node) where TRoot : IOptionalSource
 	{
-		return default;
+		return new TreeNode<Context2, PlanContext, TRoot, TreeTypes.TreeNodeInfo<Context2, PlanContext, TRoot>>(node.Root, new TreeTypes.TreeNodeInfo<Context2, PlanContext, TRoot>(node.Root.GetResult()));
 	}
 }

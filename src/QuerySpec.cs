@@ -27,6 +27,6 @@ public struct QuerySpec
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static QuerySpec Create(in Expression<Context, CodecTable> filter, in SortList<ListConverter.Child> sort, in Expression<ListConverter.Child, ListConverter.TypedMapping> projection)
 	{
-		return default;
+		return new QuerySpec(filter, sort, projection);
 	}
 }

@@ -10,15 +10,18 @@ public static class QuerySpecExtensions
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static void SetPaging(this ref QuerySpec spec, in Paging paging)
 	{
+		spec.Sort = new SortList<ListConverter.Child>(spec.Sort.Context, paging);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static void SetFilter(this ref QuerySpec spec, ItemWrapper<Context> context, in CodecTable codecs)
 	{
+		spec.Filter = new Expression<Context, CodecTable>(context.Value, codecs);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public static void SetOrdering(this ref QuerySpec spec, ItemWrapper<Context> context, in Paging paging)
 	{
+		spec.Sort = new SortList<ListConverter.Child>(context.Value, paging);
 	}
 }

@@ -5,7 +5,7 @@ public static class StateExtensions
 {
 	public static bool IsUnset(this EntityValue entity)
 	{
-		return default;
+		return entity == null || entity.Id == System.Guid.Empty;
 	}
 
 	/// <summary>
@@ -13,6 +13,6 @@ public static class StateExtensions
 	/// </summary>
 	public static bool IsUnset(this Account account)
 	{
-		return default;
+		return account == null || account.Names.Length == 0;
 	}
 }
