@@ -40,27 +40,47 @@ public readonly struct FrameBuffer : IDisposable
         TertiaryLookup = tertiaryLookup;
     }
 
-    public static FrameBuffer FromDescriptor(FrameBuffer.IDescriptorSource source) => default;
+    public static FrameBuffer FromDescriptor(FrameBuffer.IDescriptorSource source)
+    {
+        IValueSource values = source.Descriptor;
+        return new FrameBuffer(FrameSlots.FromSource(new Source<QueryContext>(values)), PairSlots.FromScope(new SourceScope<QueryContext>(values)), TripleSlots.FromRange(new ListConverter(), values), new ResourceHandle<PageKey, PageNode<QueryContext>>(), new ResourceHandle<ChunkKey, ChunkNode<QueryContext>>(), new ResourceHandle<StreamKey, StreamNode>());
+    }
 
     public static void ReleaseBuffer(in FrameBuffer buffer)
     {
+        buffer.PrimaryLookup?.Clear();
+        buffer.SecondaryLookup?.Clear();
+        buffer.TertiaryLookup?.Clear();
     }
 
     public void Dispose()
     {
+        ReleaseBuffer(this);
     }
 
     /// <summary>
     /// The buffer, paging and options are passed by read-only reference, so the callee cannot
     /// reassign them and large structs are not copied per call.
     /// </summary>
-    public static IdentityMap<QueryContext> OpenReader(in FrameBuffer buffer, in Paging paging, in WriteOptions options) => default;
+    public static IdentityMap<QueryContext> OpenReader(in FrameBuffer buffer, in Paging paging, in WriteOptions options)
+    {
+        foreach (ItemWrapper<PageKey> slot in new[] { buffer.Slots.FirstRef, buffer.Slots.SecondRef, buffer.Slots.ThirdRef, buffer.Slots.FourthRef, buffer.Slots.FifthRef, buffer.Slots.SixthRef, buffer.Slots.SeventhRef })
+        {
+            buffer.PrimaryLookup[slot.Value] = new PageNode<QueryContext>();
+        }
+        buffer.SecondaryLookup[buffer.Pairs.Left.Value] = new ChunkNode<QueryContext>();
+        buffer.SecondaryLookup[buffer.Pairs.Right.Value] = new ChunkNode<QueryContext>();
+        buffer.TertiaryLookup[buffer.Triples.Head.Value] = new StreamNode();
+        buffer.TertiaryLookup[buffer.Triples.Middle.Value] = new StreamNode();
+        buffer.TertiaryLookup[buffer.Triples.Tail.Value] = new StreamNode();
+        return new IdentityMap<QueryContext>(ReferenceCatalog.StreamKeys(options.IncludePrimary, options.IncludeSecondary, options.IncludeTertiary).Skip(paging.Offset).Take(paging.Count).ToDictionary(key => key, ReferenceCatalog.ToItemHandle));
+    }
 
     /// <summary>
     /// The spec, map and codec come in by read-only reference. The context is passed by value, so
     /// the callee works on its own copy if ItemWrapper is a struct.
     /// </summary>
-    public static QueryContext ResolveEntry(in FrameBuffer buffer, in QuerySpec spec, in IdentityMap<QueryContext> map, in MemberCodec codec, ItemWrapper<Context> context) => null;
+    public static QueryContext ResolveEntry(in FrameBuffer buffer, in QuerySpec spec, in IdentityMap<QueryContext> map, in MemberCodec codec, ItemWrapper<Context> context) => QueryContext.Create(buffer, spec, map, codec, context);
 
     /// <summary>
     /// This group holds seven page references in fixed order. As a mutable struct, assigning it
@@ -76,7 +96,11 @@ public readonly struct FrameBuffer : IDisposable
         public ItemWrapper<PageKey> SixthRef;
         public ItemWrapper<PageKey> SeventhRef;
 
-        public static FrameBuffer.FrameSlots FromSource(Source<QueryContext> source) => default;
+        public static FrameBuffer.FrameSlots FromSource(Source<QueryContext> source)
+        {
+            ItemWrapper<PageKey> Page(int index) => new ItemWrapper<PageKey>(new PageKey(source.Values.GetValue(index)));
+            return new FrameBuffer.FrameSlots { FirstRef = Page(0), SecondRef = Page(1), ThirdRef = Page(2), FourthRef = Page(3), FifthRef = Page(4), SixthRef = Page(5), SeventhRef = Page(6) };
+        }
     }
 
     public static class ReferenceCatalog
@@ -288,7 +312,7 @@ public readonly struct FrameBuffer : IDisposable
         public ItemWrapper<StreamKey> Middle;
         public ItemWrapper<StreamKey> Tail;
 
-        public static FrameBuffer.TripleSlots FromRange(IResultMapper mapper, IValueSource source) => default;
+        public static FrameBuffer.TripleSlots FromRange(IResultMapper mapper, IValueSource source) => new FrameBuffer.TripleSlots { Head = mapper.Map(source.GetValue(0)), Middle = mapper.Map(source.GetValue(source.Count / 2)), Tail = mapper.Map(source.GetValue(source.Count - 1)) };
     }
 
     /// <summary>
@@ -445,7 +469,7 @@ public readonly struct FrameBuffer : IDisposable
         public ItemWrapper<ChunkKey> Left;
         public ItemWrapper<ChunkKey> Right;
 
-        public static FrameBuffer.PairSlots FromScope(SourceScope<QueryContext> scope) => default;
+        public static FrameBuffer.PairSlots FromScope(SourceScope<QueryContext> scope) => new FrameBuffer.PairSlots { Left = new ItemWrapper<ChunkKey>(new ChunkKey(scope.Values.GetValue(0))), Right = new ItemWrapper<ChunkKey>(new ChunkKey(scope.Values.GetValue(scope.Values.Count - 1))) };
     }
 
     /// <summary>

@@ -22,17 +22,28 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 
 	public readonly ItemWrapper<Context> Results;
 
+	private QueryContext(in FrameBuffer options, in QuerySpec spec, in IdentityMap<QueryContext> identityMap, in MemberCodec codec, ItemWrapper<Context> results)
+	{
+		Options = options;
+		_spec = spec;
+		_identityMap = identityMap;
+		_codec = codec;
+		Results = results;
+	}
+
 	/// <summary>
 	/// The arguments are passed by readonly reference to avoid copying the structs. The results
 	/// wrapper is passed by value.
 	/// </summary>
 	public static QueryContext Create(in FrameBuffer options, in QuerySpec spec, in IdentityMap<QueryContext> identityMap, in MemberCodec codec, ItemWrapper<Context> results)
 	{
-		return null!;
+		return new QueryContext(options, spec, identityMap, codec, results);
 	}
 
 	public void Dispose()
 	{
+		ReleaseAll(Results);
+		Options.Dispose();
 	}
 
 	/// <summary>
@@ -41,32 +52,38 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	/// </summary>
 	public ItemWrapper<TMVirt> CastTo<TMVirt>(ItemWrapper<Context> context) where TMVirt : MapEntryValue.IEntityBase
 	{
-		return default;
+		return context.Value.Attached.TryGetValue(typeof(TMVirt), out object? value) ? new ItemWrapper<TMVirt>((TMVirt)value) : default;
 	}
 
 	public ItemWrapper<TMVirt> JoinTo<TMVirt>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item) where TMVirt : DurationValue.IReferenceBase
 	{
-		return default;
+		if (!LoadJoin(context, item).IsOk)
+		{
+			return default;
+		}
+		return item.Value.Attached.TryGetValue(typeof(TMVirt), out object? value) ? new ItemWrapper<TMVirt>((TMVirt)value) : default;
 	}
 
 	public void Attach<TMVirt>(ItemWrapper<Context> context, ItemWrapper<TMVirt> value) where TMVirt : MapEntryValue.IEntityBase
 	{
+		context.Value.Attached[typeof(TMVirt)] = value.Value;
 	}
 
 	public void AttachWith<TMVirt>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, ItemWrapper<TMVirt> value) where TMVirt : DurationValue.IReferenceBase
 	{
+		item.Value.Attached[typeof(TMVirt)] = value.Value;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public EntryLocator ResolveEntry(EntityValue entity)
 	{
-		return default;
+		return _identityMap.Entries.TryGetValue(entity, out EntryLocator locator) ? locator : default;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public bool HasEntry(EntityValue entity)
 	{
-		return default;
+		return _identityMap.Entries.ContainsKey(entity);
 	}
 
 	/// <summary>
@@ -76,21 +93,37 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void ApplyChanges(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
 	{
+		changes.Applied++;
+		if (marker.HasValue)
+		{
+			item.Value.Marker = marker.Value.Value;
+		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void Release(ItemWrapper<Context> context, ItemWrapper<ItemValue> item)
 	{
+		item.Value.Attached.Clear();
+		item.Value.Marker = null;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void ApplyAll(ItemWrapper<Context> context, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
 	{
+		foreach (ItemValue item in context.Value.Items.Values)
+		{
+			ApplyChanges(context, new ItemWrapper<ItemValue>(item), ref changes, marker);
+		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void ReleaseAll(ItemWrapper<Context> context)
 	{
+		foreach (ItemValue item in context.Value.Items.Values)
+		{
+			Release(context, new ItemWrapper<ItemValue>(item));
+		}
+		context.Value.Attached.Clear();
 	}
 
 	/// <summary>
@@ -100,19 +133,38 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal Binding<ItemWrapper<ItemValue>, LoadError> LoadRelated(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
 	{
-		return default;
+		if (!context.Value.Items.TryGetValue(pageKey.Value, out ItemValue? item))
+		{
+			return LoadError.NotFound;
+		}
+		if (item.Records.Count < bounds.Min || item.Records.Count > bounds.Max)
+		{
+			return LoadError.OutOfRange;
+		}
+		if (filter.Match != null && !filter.Match(item))
+		{
+			return LoadError.NotFound;
+		}
+		ApplyAll(context, ref changes, marker);
+		return new ItemWrapper<ItemValue>(item);
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal ItemWrapper<ItemValue> LoadSingle(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
 	{
-		return default;
+		if (!context.Value.Items.TryGetValue(pageKey.Value, out ItemValue? item) || item.Records.Count < bounds.Min || item.Records.Count > bounds.Max || (filter.Match != null && !filter.Match(item)))
+		{
+			return default;
+		}
+		ItemWrapper<ItemValue> loaded = new ItemWrapper<ItemValue>(item);
+		ApplyChanges(context, loaded, ref changes, marker);
+		return loaded;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal Binding<Payload, LoadError> LoadKey(ItemWrapper<Context> context, ItemWrapper<ItemValue> item)
 	{
-		return default;
+		return context.Value.Items.ContainsValue(item.Value) ? item.Value.Key : LoadError.NotFound;
 	}
 
 	/// <summary>
@@ -121,13 +173,13 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public Binding<ItemWrapper<TM>, LoadError> Select<TM>(ItemWrapper<Context> context, ItemWrapper<ChunkKey> chunkKey) where TM : MapEntryValue.IEntityBase
 	{
-		return default;
+		return context.Value.Entries.TryGetValue(chunkKey.Value, out object? entry) && entry is TM selected ? new ItemWrapper<TM>(selected) : LoadError.NotFound;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	public Binding<ItemWrapper<TM>, LoadError> SelectWith<TM>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, ItemWrapper<PageKey> pageKey) where TM : DurationValue.IReferenceBase
 	{
-		return default;
+		return item.Value.Entries.TryGetValue(pageKey.Value, out object? entry) && entry is TM selected ? new ItemWrapper<TM>(selected) : LoadError.NotFound;
 	}
 
 	/// <summary>
@@ -136,7 +188,11 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private Binding<(ItemWrapper<JoinPlanner.Parent>, ItemWrapper<ListConverter.Child>), LoadError> LoadJoin(ItemWrapper<Context> context, ItemWrapper<ItemValue> item)
 	{
-		return default;
+		if (item.Value.Parent == null || item.Value.Child == null)
+		{
+			return LoadError.NotFound;
+		}
+		return (new ItemWrapper<JoinPlanner.Parent>(item.Value.Parent), new ItemWrapper<ListConverter.Child>(item.Value.Child));
 	}
 
 	/// <summary>
@@ -146,24 +202,48 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal Binding<(ItemWrapper<Element>, ItemWrapper<RecordValue>), LoadError> LoadSlice(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, int start, in CacheKey key)
 	{
-		return default;
+		if (start < 0 || start >= item.Value.Records.Count)
+		{
+			return LoadError.OutOfRange;
+		}
+		for (int index = start; index < item.Value.Records.Count; index++)
+		{
+			RecordValue record = item.Value.Records[index];
+			if (record.Key.Equals2(key))
+			{
+				return (new ItemWrapper<Element>(record.Element), new ItemWrapper<RecordValue>(record));
+			}
+		}
+		return LoadError.NotFound;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal Binding<Payload, LoadError> LoadFirst(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, int start)
 	{
-		return default;
+		return start >= 0 && start < item.Value.Records.Count ? item.Value.Records[start].Payload : LoadError.OutOfRange;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal Binding<(ItemWrapper<RecordValue>, ItemWrapper<Element>), LoadError> LoadSliceDesc(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, int end, in CacheKey key)
 	{
-		return default;
+		if (end <= 0 || end > item.Value.Records.Count)
+		{
+			return LoadError.OutOfRange;
+		}
+		for (int index = end - 1; index >= 0; index--)
+		{
+			RecordValue record = item.Value.Records[index];
+			if (record.Key.Equals2(key))
+			{
+				return (new ItemWrapper<RecordValue>(record), new ItemWrapper<Element>(record.Element));
+			}
+		}
+		return LoadError.NotFound;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal Binding<Payload, LoadError> LoadLast(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, int end)
 	{
-		return default;
+		return end > 0 && end <= item.Value.Records.Count ? item.Value.Records[end - 1].Payload : LoadError.OutOfRange;
 	}
 }

@@ -28,4 +28,13 @@ public class OptionalSourceTests
 		Assert.False(result.IsOk);
 		Assert.Equal("EntryKey", result.Error.GetDisplayName());
 	}
+
+	[Fact]
+	public void ResolveWithContextBindsIt()
+	{
+		QueryContext context = TestSource.Open(new Context());
+		var result = Resolve(context).Info.Result;
+		Assert.True(result.IsOk);
+		Assert.Same(context, result.Value);
+	}
 }
