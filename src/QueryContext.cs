@@ -133,6 +133,31 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
 	internal Binding<ItemWrapper<ItemValue>, LoadError> LoadRelated(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
 	{
+		Binding<ItemWrapper<ItemValue>, LoadError> found = FindItem(context, pageKey, bounds, filter);
+		if (found.IsOk)
+		{
+			ApplyAll(context, ref changes, marker);
+		}
+		return found;
+	}
+
+	[MethodImpl(MethodImplOptions.AggressiveInlining)]
+	internal ItemWrapper<ItemValue> LoadSingle(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
+	{
+		Binding<ItemWrapper<ItemValue>, LoadError> found = FindItem(context, pageKey, bounds, filter);
+		if (found.IsOk)
+		{
+			ApplyChanges(context, found.Value, ref changes, marker);
+		}
+		return found.Value;
+	}
+
+	/// <summary>
+	/// The one rule behind LoadRelated and LoadSingle: the item under the page key, when its record
+	/// count is within the bounds and the filter accepts it. An error's Value is the default.
+	/// </summary>
+	private static Binding<ItemWrapper<ItemValue>, LoadError> FindItem(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter)
+	{
 		if (!context.Value.Items.TryGetValue(pageKey.Value, out ItemValue? item))
 		{
 			return LoadError.NotFound;
@@ -145,20 +170,7 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 		{
 			return LoadError.NotFound;
 		}
-		ApplyAll(context, ref changes, marker);
 		return new ItemWrapper<ItemValue>(item);
-	}
-
-	[MethodImpl(MethodImplOptions.AggressiveInlining)]
-	internal ItemWrapper<ItemValue> LoadSingle(ItemWrapper<Context> context, ItemWrapper<PageKey> pageKey, in Bounds bounds, in FilterSpec filter, ref ChangeSet changes, ItemWrapper<Fragment.FragmentMarker>? marker)
-	{
-		if (!context.Value.Items.TryGetValue(pageKey.Value, out ItemValue? item) || item.Records.Count < bounds.Min || item.Records.Count > bounds.Max || (filter.Match != null && !filter.Match(item)))
-		{
-			return default;
-		}
-		ItemWrapper<ItemValue> loaded = new ItemWrapper<ItemValue>(item);
-		ApplyChanges(context, loaded, ref changes, marker);
-		return loaded;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
