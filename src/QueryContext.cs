@@ -47,31 +47,31 @@ public sealed class QueryContext : ContextBase, IQuery<QueryContext>, IDataConte
 	}
 
 	/// <summary>
-	/// TMVirt is limited to MapEntryValue.IEntityBase. JoinTo and AttachWith take
+	/// TM is limited to MapEntryValue.IEntityBase. JoinTo and AttachWith take
 	/// DurationValue.IReferenceBase types instead.
 	/// </summary>
-	public ItemWrapper<TMVirt> CastTo<TMVirt>(ItemWrapper<Context> context) where TMVirt : MapEntryValue.IEntityBase
+	public ItemWrapper<TM> CastTo<TM>(ItemWrapper<Context> context) where TM : MapEntryValue.IEntityBase
 	{
-		return context.Value.Attached.TryGetValue(typeof(TMVirt), out object? value) ? new ItemWrapper<TMVirt>((TMVirt)value) : default;
+		return context.Value.Attached.TryGetValue(typeof(TM), out object? value) ? new ItemWrapper<TM>((TM)value) : default;
 	}
 
-	public ItemWrapper<TMVirt> JoinTo<TMVirt>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item) where TMVirt : DurationValue.IReferenceBase
+	public ItemWrapper<TM> JoinTo<TM>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item) where TM : DurationValue.IReferenceBase
 	{
 		if (!LoadJoin(context, item).IsOk)
 		{
 			return default;
 		}
-		return item.Value.Attached.TryGetValue(typeof(TMVirt), out object? value) ? new ItemWrapper<TMVirt>((TMVirt)value) : default;
+		return item.Value.Attached.TryGetValue(typeof(TM), out object? value) ? new ItemWrapper<TM>((TM)value) : default;
 	}
 
-	public void Attach<TMVirt>(ItemWrapper<Context> context, ItemWrapper<TMVirt> value) where TMVirt : MapEntryValue.IEntityBase
+	public void Attach<TM>(ItemWrapper<Context> context, ItemWrapper<TM> value) where TM : MapEntryValue.IEntityBase
 	{
-		context.Value.Attached[typeof(TMVirt)] = value.Value;
+		context.Value.Attached[typeof(TM)] = value.Value;
 	}
 
-	public void AttachWith<TMVirt>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, ItemWrapper<TMVirt> value) where TMVirt : DurationValue.IReferenceBase
+	public void AttachWith<TM>(ItemWrapper<Context> context, ItemWrapper<ItemValue> item, ItemWrapper<TM> value) where TM : DurationValue.IReferenceBase
 	{
-		item.Value.Attached[typeof(TMVirt)] = value.Value;
+		item.Value.Attached[typeof(TM)] = value.Value;
 	}
 
 	[MethodImpl(MethodImplOptions.AggressiveInlining)]
