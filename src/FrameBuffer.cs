@@ -320,11 +320,11 @@ public readonly struct FrameBuffer : IDisposable
     /// </summary>
     public readonly struct TokenHandle
     {
-        private readonly IBatchLoader cursor;
+        private readonly IBatchLoader loader;
 
         public TokenHandle(IBatchLoader loader)
         {
-            cursor = loader;
+            this.loader = loader;
         }
     }
 
