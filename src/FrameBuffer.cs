@@ -190,7 +190,7 @@ public readonly struct FrameBuffer : IDisposable
 
         public static Account BuildTag(in ItemInput input) => new Account(input.Name);
 
-        public static ParseResult ParseSource(string source, string scope = null) => ParseSource(Guid.TryParse(source, out Guid id) ? id : (Guid?)null, scope);
+        public static ParseResult ParseSource(string source, string scope = null) => ParseSource(Guid.TryParse(source, out Guid id) ? id : null, scope);
 
         /// <summary>
         /// Calling ParseSource() with no arguments selects this overload, because the string
